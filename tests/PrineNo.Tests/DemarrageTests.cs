@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PrineNo.Tests
+{
+    public class DemarrageTests : Banc
+    {
+        [Fact]
+        public void Connexion_montre_les_tuiles_et_ouvre_la_lecon_a_l_exercice_sauvegarde()
+        {
+            frmConnexion connexion = Ouvrir(new frmConnexion());
+            List<PhotoProfil> tuiles = Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().ToList();
+            Assert.Equal(new[] { "Garcia", "Martin", "Administrateur" }, tuiles.Select(t => t.getNom()));
+            Assert.Single(connexion.Controls.OfType<EnteteFormulaire>());
+
+            string avancement = null;
+            Quand("Phrase_trou", f =>
+            {
+                avancement = Controle<Label>(f, "lblChiffreAvancement").Text;
+                f.Close();
+            });
+            Attendre(() => Cliquer(tuiles[1]));
+            Assert.Equal("2/2", avancement);
+            Assert.True(connexion.Visible);
+        }
+
+        [Fact]
+        public void Entete_quitte_toute_l_application_depuis_une_lecon()
+        {
+            frmConnexion connexion = Ouvrir(new frmConnexion());
+            Quand("Phrase_trou", f => Cliquer(Controle<PictureBox>(f, "pboQuitter")));
+            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls[0]));
+            Application.DoEvents();
+            Assert.Empty(Application.OpenForms);
+        }
+    }
+}
