@@ -654,11 +654,11 @@ namespace PrineNo
             }
 
         /// <summary>
-        /// Blocks all typing in the conjugation boxes.
+        /// The conjugation boxes take the same keys as the fill-in-the-blank boxes.
         /// </summary>
         private void txtConjuguaison_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = true;
+            Form2_KeyPress(sender, e);
         }
 
 
@@ -677,8 +677,8 @@ namespace PrineNo
 
         }
         /// <summary>
-        /// Grades fill-in-the-blank and shuffled-sentence exercises only; for other types no box is
-        /// checked and the result goes to faux.
+        /// Grades fill-in-the-blank, shuffled-sentence and conjugation exercises; for other types no
+        /// box is checked and the result goes to faux.
         /// </summary>
         private void btnValider_Click(object sender, EventArgs e)
         {
@@ -687,10 +687,11 @@ namespace PrineNo
             bool lbl = false;
             int type_exo = deterType(cours, lecon, iteration_exo);
             List<string> reponse_apporter = new List<string>();
-            // Each box is colored and locked. The exercise counts as right if at least one box
+            // Each box is colored and locked. The exercise counts as right only if every box
             // matches its Tag.
-            if ((type_exo == 1)|| (type_exo ==2))
+            if ((type_exo == 1)|| (type_exo ==2) || (type_exo == 3))
             {
+                lbl = true;
                 
 
                 foreach (Control controler in pnlAffichage.Controls)
@@ -704,13 +705,13 @@ namespace PrineNo
                         {
                             text.BackColor = Color.Red;
                             text.Enabled = false;
+                            lbl = false;
                         }
                         else
                         {
 
                             text.BackColor = Color.Green;
                             text.Enabled = false;
-                            lbl = true;
                         }
 
 
@@ -878,14 +879,15 @@ namespace PrineNo
             }
             else if (iteration_exo == nb_exos)
             {
-                // On the last exercise the type is looked up for iteration_exo - 1.
-                int typeExo = deterType(cours, lecon, iteration_exo - 1);
+                int typeExo = deterType(cours, lecon, iteration_exo);
                 if (typeExo == 4)
                 {
                     valide.Add(true); construction_avancement(valide);
                 }
                 frmBilan bilan = new frmBilan(juste, faux, nom);
                 DialogResult res = bilan.ShowDialog();
+                // Le retour à l'accueil du bilan ramène aussi à l'écran de connexion
+                DialogResult = res;
             }
         }
 

@@ -15,6 +15,7 @@ namespace PrineNo.Tests
     public abstract class Banc : IDisposable
     {
         private static Exception erreur;
+        private static readonly HashSet<Form> servis = new HashSet<Form>();
         protected readonly string racine;
         private readonly string dossierAvant = Environment.CurrentDirectory;
         private readonly List<Timer> minuteurs = new List<Timer>();
@@ -63,9 +64,10 @@ namespace PrineNo.Tests
             Timer minuteur = new Timer { Interval = 50 };
             minuteur.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type && x.Visible);
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type && x.Visible && !servis.Contains(x));
                 if (f == null) return;
                 minuteur.Stop();
+                servis.Add(f);
                 try { action(f); }
                 catch (Exception ex) { Echec(ex); }
             };
