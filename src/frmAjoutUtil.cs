@@ -108,6 +108,8 @@ namespace PrineNo
                     // ExecuteNonQuery returns the number of rows inserted. Answering Yes keeps the
                     // form open with the fields as typed.
                     DialogResult dialogResult = MessageBox.Show(cmd.ExecuteNonQuery().ToString() + " utilisateur ajouté, souhaitez vous continuer?", "Succès", MessageBoxButtons.YesNo);
+                    // Le DataSet suit la base, pour que le suivant ait le code d'après
+                    ds.Tables["Utilisateurs"].Rows.Add(code, nom, prenom, mail, exercice, uneLecon, unCours);
 
                     if (dialogResult == DialogResult.No)
                     {
@@ -132,8 +134,9 @@ namespace PrineNo
             if(dr==DialogResult.OK)
             {
                 string[] noms = fChoix.LibCours;
-                lblCours.Text += noms[0];
-                lblLecon.Text += noms[1];
+                // On garde le préfixe avant ':' et seul le dernier choix s'affiche
+                lblCours.Text = lblCours.Text.Split(':')[0] + ": " + noms[0];
+                lblLecon.Text = lblLecon.Text.Split(':')[0] + ": " + noms[1];
                 cours = fChoix.Cours;
             }
         }

@@ -241,22 +241,6 @@ namespace PrineNo
                     listeL.Add(new Label());
                     listeL[4].Text = "Règle additionnelle : " + regle;
                 }
-                // Quelle que soit la situation (règle ou pas), on peut s'occuper de mettre à jour le GrpExo
-                // Y va nous servir de coordonnées
-                int y = 20;
-                foreach (Label l in listeL)
-                {
-                    // Pour chaque label, on définit E emplacement en fonction de Y et on incrémente Y à la fin.
-                    l.Location = new System.Drawing.Point(20, y);
-                    l.AutoSize = true;
-                    grpExo.Controls.Add(l);
-                    // On centre aussi chaque label dans le GrpExo
-                    EnteteFormulaire.center(this.grpExo, l, 1, 0);
-                    // The height is read after AutoSize and after adding the label, so each label
-                    // starts 18 pixels below the previous one's bottom. For example, a 17-pixel
-                    // label at y = 20 puts the next at 55.
-                    y += l.Size.Height + 18;
-                }
             }
             // Vocabulaire
             else if (type == 4)
@@ -292,18 +276,37 @@ namespace PrineNo
                 // Maintenant qu'on a les listes, on peut modifier les labels ajoutés.
                 listeL[2].Text = espagnol + string.Join(", ", listeEspa);
                 listeL[3].Text = francais + string.Join(", ", listeFran);
-                // On peut maintenant actualiser le grpExo.
-                int y = 20;
-                foreach (Label l in listeL)
+            }
+            // Conjugaison
+            else if (type == 3)
+            {
+                listeL[0].Text = "Type d'exercice : Conjugaison";
+                listeL[1].Text = enonce;
+                // Le verbe et sa traduction sont dans Mots (codeVerbe), le temps dans Temps (codetemps)
+                DataRow[] verbe = ds.Tables["Mots"].Select("numMot=" + exo[0]["codeVerbe"]);
+                DataRow[] temps = ds.Tables["Temps"].Select("codeTemps=" + exo[0]["codetemps"]);
+                listeL.Add(new Label { Text = "Verbe à conjuguer : " + verbe[0]["libMot"] + " (" + verbe[0]["traducMot"] + ")" });
+                listeL.Add(new Label { Text = "Temps : " + temps[0]["libTemps"] + " (" + temps[0]["traducTemps"] + ")" });
+                if (regle != "")
                 {
-                    // Pour chaque label, on définit E emplacement en fonction de Y et on incrémente Y à la fin.
-                    l.Location = new System.Drawing.Point(20, y);
-                    l.AutoSize = true;
-                    grpExo.Controls.Add(l);
-                    // On centre aussi chaque label dans le GrpExo
-                    EnteteFormulaire.center(this.grpExo, l, 1, 0);
-                    y += l.Size.Height + 18;
+                    listeL.Add(new Label { Text = "Règle additionnelle : " + regle });
                 }
+            }
+            // Quelle que soit la situation (règle ou pas), on peut s'occuper de mettre à jour le GrpExo
+            // Y va nous servir de coordonnées
+            int y = 20;
+            foreach (Label l in listeL)
+            {
+                // Pour chaque label, on définit E emplacement en fonction de Y et on incrémente Y à la fin.
+                l.Location = new System.Drawing.Point(20, y);
+                l.AutoSize = true;
+                grpExo.Controls.Add(l);
+                // On centre aussi chaque label dans le GrpExo
+                EnteteFormulaire.center(this.grpExo, l, 1, 0);
+                // The height is read after AutoSize and after adding the label, so each label
+                // starts 18 pixels below the previous one's bottom. For example, a 17-pixel
+                // label at y = 20 puts the next at 55.
+                y += l.Size.Height + 18;
             }
             // Shows position over total, e.g. "3/7".
             grpExo.Text = numExo.ToString() + "/" + nbExos.ToString();

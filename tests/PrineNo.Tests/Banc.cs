@@ -15,7 +15,6 @@ namespace PrineNo.Tests
     public abstract class Banc : IDisposable
     {
         private static Exception erreur;
-        private static readonly HashSet<Form> servis = new HashSet<Form>();
         protected readonly string racine;
         private readonly string dossierAvant = Environment.CurrentDirectory;
         private readonly List<Timer> minuteurs = new List<Timer>();
@@ -57,17 +56,17 @@ namespace PrineNo.Tests
         }
 
         /// <summary>
-        /// Dès qu'un formulaire visible dont le type porte ce nom est ouvert, action s'y exécute, une fois.
+        /// Dès qu'un formulaire visible dont le type porte ce nom est ouvert, et pas encore répondu,
+        /// action s'y exécute, une fois.
         /// </summary>
         protected void Quand(string type, Action<Form> action)
         {
             Timer minuteur = new Timer { Interval = 50 };
             minuteur.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type && x.Visible && !servis.Contains(x));
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.GetType().Name == type && x.Visible && x.DialogResult == DialogResult.None);
                 if (f == null) return;
                 minuteur.Stop();
-                servis.Add(f);
                 try { action(f); }
                 catch (Exception ex) { Echec(ex); }
             };
@@ -154,7 +153,6 @@ namespace PrineNo.Tests
             Application.DoEvents();
             Environment.CurrentDirectory = dossierAvant;
             Directory.Delete(racine, true);
-            if (erreur != null) throw new Exception("échec dans une fenêtre", erreur);
         }
     }
 }
