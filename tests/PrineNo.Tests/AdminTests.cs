@@ -37,6 +37,19 @@ namespace PrineNo.Tests
             });
         }
 
+        /// <summary>
+        /// Remplit la fiche d'ajout au clavier, puis y choisit un cours par son rang.
+        /// </summary>
+        private void Remplir(Form u, string nom, string prenom, string exercice, int rang)
+        {
+            Taper(Controle<TextBox>(u, "txtNom"), nom);
+            Taper(Controle<TextBox>(u, "txtPrenom"), prenom);
+            Controle<TextBox>(u, "txtEmail").Text = prenom + "@exemple.fr";
+            Taper(Controle<TextBox>(u, "txtExercice"), exercice);
+            ChoisirLecon(rang);
+            Cliquer(Controle<Button>(u, "btnSelect"));
+        }
+
         private static List<string> Exercice(Form f)
         {
             return Controle<GroupBox>(f, "grpExo").Controls.OfType<Label>().Select(l => l.Text).ToList();
@@ -136,13 +149,8 @@ namespace PrineNo.Tests
             {
                 alerte = Repondre(DialogResult.OK);
                 Cliquer(Controle<Button>(u, "btnValider"));
-                Taper(Controle<TextBox>(u, "txtNom"), "Lopez2");
-                Taper(Controle<TextBox>(u, "txtPrenom"), "A-na");
-                Controle<TextBox>(u, "txtEmail").Text = "ana.lopez@exemple.fr";
-                Taper(Controle<TextBox>(u, "txtExercice"), "x2");
+                Remplir(u, "Lopez2", "A-na", "x2", 0);
                 Assert.Equal(new[] { "Lopez", "Ana", "2" }, new[] { "txtNom", "txtPrenom", "txtExercice" }.Select(n => Controle<TextBox>(u, n).Text));
-                ChoisirLecon(0);
-                Cliquer(Controle<Button>(u, "btnSelect"));
                 Assert.Equal("Cours sélectionné : Espagnol débutant", Controle<Label>(u, "lblCours").Text);
                 Assert.Equal("Leçon sélectionnée : Se présenter", Controle<Label>(u, "lblLecon").Text);
                 succes = Repondre(DialogResult.No);
@@ -167,12 +175,7 @@ namespace PrineNo.Tests
             Quand("frmAccueiladmin", a => Cliquer(Controle<Button>(a, "btnAddUser")));
             Quand("frmAjoutUtil", u =>
             {
-                Taper(Controle<TextBox>(u, "txtNom"), "Lopez");
-                Taper(Controle<TextBox>(u, "txtPrenom"), "Ana");
-                Controle<TextBox>(u, "txtEmail").Text = "ana.lopez@exemple.fr";
-                Taper(Controle<TextBox>(u, "txtExercice"), "1");
-                ChoisirLecon(0);
-                Cliquer(Controle<Button>(u, "btnSelect"));
+                Remplir(u, "Lopez", "Ana", "1", 0);
                 premier = Repondre(DialogResult.Yes);
                 Cliquer(Controle<Button>(u, "btnValider"));
 
