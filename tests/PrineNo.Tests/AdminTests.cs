@@ -10,17 +10,9 @@ namespace PrineNo.Tests
     /// </summary>
     public class AdminTests : Banc
     {
-        private frmConnexion connexion;
-
         private void Administrateur()
         {
-            connexion = Ouvrir(new frmConnexion());
-            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().Last()));
-        }
-
-        private static List<string> Tuiles(frmConnexion connexion)
-        {
-            return Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().Select(t => t.getNom()).ToList();
+            CliquerTuile("Administrateur");
         }
 
         /// <summary>
@@ -61,7 +53,7 @@ namespace PrineNo.Tests
             Quand("frmAccueiladmin", a => Cliquer(Controle<Button>(a, "btnAccueil")));
             Administrateur();
             Assert.True(connexion.Visible);
-            Assert.Equal(new[] { "Garcia", "Martin", "Administrateur" }, Tuiles(connexion));
+            Assert.Equal(new[] { "Garcia", "Martin", "Administrateur" }, Tuiles().Select(t => t.getNom()));
         }
 
         [Fact]
@@ -160,11 +152,11 @@ namespace PrineNo.Tests
             Administrateur();
             Assert.Equal("ATTENTION", alerte[0]);
             Assert.Equal("1 utilisateur ajouté, souhaitez vous continuer?", succes[1]);
-            Assert.Equal(new[] { "Garcia", "Martin", "Lopez", "Administrateur" }, Tuiles(connexion));
+            Assert.Equal(new[] { "Garcia", "Martin", "Lopez", "Administrateur" }, Tuiles().Select(t => t.getNom()));
 
             string exo = null;
             Quand("Phrase_trou", f => { exo = Controle<Label>(f, "lblChiffreAvancement").Text; f.Close(); });
-            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls[2]));
+            CliquerTuile("Lopez");
             Assert.Equal("2/4", exo);
         }
 
@@ -191,9 +183,9 @@ namespace PrineNo.Tests
             Administrateur();
             Assert.Equal("Succès", premier[0]);
             Assert.Equal("Succès", second[0]);
-            Assert.Equal(new[] { 1, 2, 3, 4 }, Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>()
+            Assert.Equal(new[] { 1, 2, 3, 4 }, Tuiles()
                 .Where(t => t.Tag != null).Select(t => (int)(long)((System.Data.DataRow)t.Tag)["codeUtil"]));
-            Assert.Equal(new[] { "Garcia", "Martin", "Lopez", "Durand", "Administrateur" }, Tuiles(connexion));
+            Assert.Equal(new[] { "Garcia", "Martin", "Lopez", "Durand", "Administrateur" }, Tuiles().Select(t => t.getNom()));
         }
     }
 }

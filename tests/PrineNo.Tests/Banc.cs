@@ -18,6 +18,7 @@ namespace PrineNo.Tests
         protected readonly string racine;
         private readonly string dossierAvant = Environment.CurrentDirectory;
         private readonly List<Timer> minuteurs = new List<Timer>();
+        protected frmConnexion connexion;
 
         static Banc()
         {
@@ -104,6 +105,20 @@ namespace PrineNo.Tests
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        protected List<PhotoProfil> Tuiles()
+        {
+            return Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().ToList();
+        }
+
+        /// <summary>
+        /// Ouvre l'écran de connexion s'il ne l'est pas encore, puis clique la tuile de ce nom.
+        /// </summary>
+        protected void CliquerTuile(string nom)
+        {
+            connexion = connexion ?? Ouvrir(new frmConnexion());
+            Attendre(() => Cliquer(Tuiles().First(t => t.getNom() == nom)));
         }
 
         protected static T Controle<T>(Control parent, string nom) where T : Control

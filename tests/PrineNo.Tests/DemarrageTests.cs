@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -10,9 +9,8 @@ namespace PrineNo.Tests
         [Fact]
         public void Connexion_montre_les_tuiles_et_ouvre_la_lecon_a_l_exercice_sauvegarde()
         {
-            frmConnexion connexion = Ouvrir(new frmConnexion());
-            List<PhotoProfil> tuiles = Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().ToList();
-            Assert.Equal(new[] { "Garcia", "Martin", "Administrateur" }, tuiles.Select(t => t.getNom()));
+            connexion = Ouvrir(new frmConnexion());
+            Assert.Equal(new[] { "Garcia", "Martin", "Administrateur" }, Tuiles().Select(t => t.getNom()));
             Assert.Single(connexion.Controls.OfType<EnteteFormulaire>());
 
             string avancement = null;
@@ -21,7 +19,7 @@ namespace PrineNo.Tests
                 avancement = Controle<Label>(f, "lblChiffreAvancement").Text;
                 f.Close();
             });
-            Attendre(() => Cliquer(tuiles[1]));
+            CliquerTuile("Martin");
             Assert.Equal("2/2", avancement);
             Assert.True(connexion.Visible);
         }
@@ -29,9 +27,8 @@ namespace PrineNo.Tests
         [Fact]
         public void Entete_quitte_toute_l_application_depuis_une_lecon()
         {
-            frmConnexion connexion = Ouvrir(new frmConnexion());
             Quand("Phrase_trou", f => Cliquer(Controle<PictureBox>(f, "pboQuitter")));
-            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls[0]));
+            CliquerTuile("Garcia");
             Application.DoEvents();
             Assert.Empty(Application.OpenForms);
         }

@@ -19,13 +19,10 @@ namespace PrineNo.Tests
     /// </summary>
     public class LeconTests : Banc
     {
-        private frmConnexion connexion;
-
         private void Lecon(string eleve, Action<Form> action)
         {
-            connexion = Ouvrir(new frmConnexion());
             Quand("Phrase_trou", action);
-            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls.OfType<PhotoProfil>().First(t => t.getNom() == eleve)));
+            CliquerTuile(eleve);
         }
 
         private static List<TextBox> Zones(Form f)
@@ -206,7 +203,7 @@ namespace PrineNo.Tests
             Assert.Equal("SUCCES", message[0]);
             string exo = null;
             Quand("Phrase_trou", f => { exo = Exo(f); f.Close(); });
-            Attendre(() => Cliquer(Controle<Panel>(connexion, "flpProfils").Controls[0]));
+            CliquerTuile("Garcia");
             Assert.Equal("2/4", exo);
         }
 
