@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PrineNo
@@ -51,6 +52,24 @@ namespace PrineNo
         private void pboQuitter_Click(object sender, EventArgs e)
         {
             // Ends the whole application, not only frm.
+            Application.Idle += quitter;
+        }
+
+        /// <summary>
+        /// Application.Exit détruit toutes les fenêtres d'un coup, et la boucle d'une fenêtre ouverte
+        /// par ShowDialog, détruite avant d'avoir pris fin, attendrait alors sans fin. Chaque fois
+        /// que la boucle en cours n'a plus rien à traiter, on ferme donc la fenêtre modale la plus
+        /// récente ; quand il n'en reste plus, on quitte l'application.
+        /// </summary>
+        private static void quitter(object sender, EventArgs e)
+        {
+            Form modale = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+            if (modale != null)
+            {
+                modale.Close();
+                return;
+            }
+            Application.Idle -= quitter;
             Application.Exit();
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,9 +29,23 @@ namespace PrineNo.Tests
         [Fact]
         public void Entete_quitte_toute_l_application_depuis_une_lecon()
         {
-            Quand("Phrase_trou", f => Cliquer(Controle<PictureBox>(f, "pboQuitter")));
-            CliquerTuile("Garcia");
-            Application.DoEvents();
+            // Le programme tourne comme Program.Main le lance, sur un fil à lui : on n'agit sur ses
+            // fenêtres que par BeginInvoke
+            Thread programme = new Thread(() => typeof(frmConnexion).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
+            programme.SetApartmentState(ApartmentState.STA);
+            programme.Start();
+            Func<string, Form> ouverte = type =>
+            {
+                Form f = null;
+                for (int i = 0; f == null && i < 300; i++, Thread.Sleep(100))
+                    f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == type && x.Visible);
+                return f;
+            };
+            connexion = (frmConnexion)ouverte("frmConnexion");
+            connexion.BeginInvoke((Action)(() => Cliquer(Tuiles().First(t => t.getNom() == "Garcia"))));
+            Form lecon = ouverte("Phrase_trou");
+            lecon.BeginInvoke((Action)(() => Cliquer(Controle<PictureBox>(lecon, "pboQuitter"))));
+            Assert.True(programme.Join(TimeSpan.FromSeconds(30)), "la boucle de Program.Main tourne encore");
             Assert.Empty(Application.OpenForms);
         }
     }
