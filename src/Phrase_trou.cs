@@ -487,7 +487,7 @@ namespace PrineNo
             {
                 Button label = new Button();
                 label.Location = new Point(x, 160);
-                label.Size = new Size(50, 20);
+                label.Size = new Size(50, 23);
                 label.Name = "btn" + i.ToString();
                 label.Text = newlist[i];
                 label.MouseDown += new MouseEventHandler(dragdropdebut);
