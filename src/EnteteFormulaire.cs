@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,21 +53,27 @@ namespace PrineNo
         private void pboQuitter_Click(object sender, EventArgs e)
         {
             // Ends the whole application, not only frm.
+            modales = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
             Application.Idle += quitter;
         }
+
+        // Fenêtres ouvertes par ShowDialog au moment où l'on a demandé à quitter
+        private static List<Form> modales;
 
         /// <summary>
         /// Application.Exit détruit toutes les fenêtres d'un coup, et la boucle d'une fenêtre ouverte
         /// par ShowDialog, détruite avant d'avoir pris fin, attendrait alors sans fin. Chaque fois
         /// que la boucle en cours n'a plus rien à traiter, on ferme donc la fenêtre modale la plus
-        /// récente ; quand il n'en reste plus, on quitte l'application.
+        /// récente ; quand toutes leurs boucles ont pris fin, on quitte l'application. Une fenêtre
+        /// fermée quitte OpenForms tout de suite, mais sa boucle ne prend fin qu'au message suivant :
+        /// jusque-là, elle reste Modal et l'on attend.
         /// </summary>
         private static void quitter(object sender, EventArgs e)
         {
-            Form modale = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+            Form modale = modales.LastOrDefault(f => f.Modal);
             if (modale != null)
             {
-                modale.Close();
+                if (Application.OpenForms.Cast<Form>().Contains(modale)) modale.Close();
                 return;
             }
             Application.Idle -= quitter;

@@ -44,7 +44,13 @@ namespace PrineNo.Tests
             connexion = (frmConnexion)ouverte("frmConnexion");
             connexion.BeginInvoke((Action)(() => Cliquer(Tuiles().First(t => t.getNom() == "Garcia"))));
             Form lecon = ouverte("Phrase_trou");
-            lecon.BeginInvoke((Action)(() => Cliquer(Controle<PictureBox>(lecon, "pboQuitter"))));
+            // L'inactivité peut venir entre la fermeture de la leçon et la fin de sa boucle : on la
+            // provoque à ce moment-là
+            lecon.BeginInvoke((Action)(() =>
+            {
+                lecon.FormClosed += (s, e) => Application.RaiseIdle(EventArgs.Empty);
+                Cliquer(Controle<PictureBox>(lecon, "pboQuitter"));
+            }));
             Assert.True(programme.Join(TimeSpan.FromSeconds(30)), "la boucle de Program.Main tourne encore");
             Assert.Empty(Application.OpenForms);
         }
