@@ -59,8 +59,11 @@ namespace PrineNo
         /// <param name="chemin">le chemin de l'image</param>
         public void changerImage(string chemin)
         {
-            // Unlike LabelImage, a missing or invalid file is not caught here.
+            // Unlike LabelImage, a missing or invalid file is not caught here. The previous image
+            // is released once replaced, with its file.
+            Image ancienne = pboPhotoProfil.Image;
             pboPhotoProfil.Image = Image.FromFile(chemin);
+            ancienne?.Dispose();
         }
 
 

@@ -536,7 +536,7 @@ namespace PrineNo
             int codeTemps = int.Parse(ligneCours[0]["codetemps"].ToString());            
 
             DataRow[] ligneMot = ds.Tables["Mots"].Select("numMot=" + code_verbe.ToString());
-            string mot = ligneMot[0]["libMot"].ToString();MessageBox.Show(mot + " " + code_verbe.ToString() + " " + codeTemps.ToString());
+            string mot = ligneMot[0]["libMot"].ToString();Console.WriteLine(mot + " " + code_verbe.ToString() + " " + codeTemps.ToString());
 
          
             string traducMot = ligneMot[0]["traducMot"].ToString(); ;
@@ -901,6 +901,12 @@ namespace PrineNo
             ControlPaint.DrawBorder(e.Graphics, pnlAvancement.ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
         }
 
+        private void Phrase_trou_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // La connexion ouverte au chargement se ferme avec la forme
+            connec.Close();
+        }
+
         private void Phrase_trou_Paint(object sender, PaintEventArgs e)
         {
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.Black, ButtonBorderStyle.Solid);
@@ -1065,6 +1071,7 @@ namespace PrineNo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Exercice : Phrase à trous";
             this.Load += new System.EventHandler(this.Form2_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Phrase_trou_FormClosed);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Phrase_trou_Paint);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form2_KeyPress);
             this.ResumeLayout(false);

@@ -57,12 +57,14 @@ namespace PrineNo
                 frmCoursAdmin f = new frmCoursAdmin(ds, form.Cours);
                 this.Hide();
                 DialogResult r = f.ShowDialog();
+                f.Dispose();
                 // The child closes with OK from its home button and with Cancel from its logout
                 // button. Cancel is passed on here as a logout, and any other result leaves this
                 // form hidden.
                 if (r == DialogResult.OK) this.Show();
                 else if (r == DialogResult.Cancel) this.btnDeco_Click(sender, e);
             }
+            form.Dispose();
         }
         #endregion
         #region Mise en forme
@@ -78,6 +80,7 @@ namespace PrineNo
             frmAjoutUtil f = new frmAjoutUtil(ds);
             this.Hide();
             DialogResult r = f.ShowDialog();
+            f.Dispose();
             if (r == DialogResult.OK) this.Show();
             else if (r == DialogResult.Cancel) this.btnDeco_Click(sender, e);
         }

@@ -211,6 +211,7 @@ namespace PrineNo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmAjoutUtil";
             this.Load += new System.EventHandler(this.frmAjoutUtil_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAjoutUtil_FormClosed);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmAjoutUtil_Paint);
             this.pnlUtilisateur.ResumeLayout(false);
             this.pnlUtilisateur.PerformLayout();

@@ -29,7 +29,8 @@ namespace PrineNo
             EnteteFormulaire entete = new EnteteFormulaire(this);
             this.Controls.Add(entete);
 
-            // The connection stays open for the life of the form and is reused by every insert.
+            // The connection stays open for the life of the form and is reused by every insert;
+            // frmAjoutUtil_FormClosed closes it.
             connec = new OleDbConnection(frmConnexion.getChcon());
             connec.Open();
 
@@ -39,6 +40,12 @@ namespace PrineNo
             EnteteFormulaire.center(this, pnlUtilisateur, 1, 1);
             EnteteFormulaire.move(pnlUtilisateur, 0, 20);
 
+        }
+
+        private void frmAjoutUtil_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // La connexion ouverte au chargement se ferme avec la forme
+            connec.Close();
         }
 
         private void frmAjoutUtil_Paint(object sender, PaintEventArgs e)

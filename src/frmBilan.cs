@@ -84,7 +84,8 @@ namespace PrineNo
 
                 MessageBox.Show("Bilan de votre lecon créé avec succès");
             }
-            catch (DocumentException err){
+            // Un fichier qu'on ne peut pas écrire (ouvert ailleurs, nom refusé) n'arrête pas l'application
+            catch (Exception err) when (err is DocumentException || err is IOException || err is UnauthorizedAccessException || err is ArgumentException || err is NotSupportedException){
                 MessageBox.Show(err.Message);
             }
         }

@@ -17,7 +17,7 @@ namespace PrineNo
         private DataSet ds;
         /// <summary>
         /// Once a lesson with exercises is loaded, numExo stays within 1..nbExos, because the
-        /// navigation buttons only move inside that range.
+        /// navigation buttons only move inside that range. A lesson without exercises sets it to 0.
         /// </summary>
         private int numExo;
         private int nbExos;
@@ -31,9 +31,12 @@ namespace PrineNo
         #region Chargement de la forme
         private void frmCoursAdmin_Load(object sender, EventArgs e)
         {
-            // On charge l'entête
-            EnteteFormulaire entete = new EnteteFormulaire(this);
-            Controls.Add(entete);
+            // On charge l'entête, une seule fois : ce chargement repasse à chaque changement de leçon
+            if (!Controls.OfType<EnteteFormulaire>().Any())
+            {
+                EnteteFormulaire entete = new EnteteFormulaire(this);
+                Controls.Add(entete);
+            }
             // On centre le titre et le panel
             EnteteFormulaire.center(this, this.lblTitre, 1, 0);
             EnteteFormulaire.center(this, this.pnlExo, 1, 1);
@@ -60,6 +63,13 @@ namespace PrineNo
                 // On va au premier exercice
                 numExo = 1;
                 changerExo(numExo);
+            }
+            else
+            {
+                // Sans exercice, rien de la leçon précédente ne reste affiché ni ne se parcourt
+                numExo = 0;
+                grpExo.Controls.Clear();
+                grpExo.Text = numExo.ToString() + "/" + nbExos.ToString();
             }
         }
         #endregion
@@ -141,7 +151,7 @@ namespace PrineNo
 
         private void btnPremier_Click(object sender, EventArgs e)
         {
-            if (numExo != 1)
+            if (numExo > 1)
             {
                 numExo = 1;
                 changerExo(numExo);
@@ -334,7 +344,7 @@ namespace PrineNo
             {
                 cours = f.Cours;
                 // Re-running the Load handler looks up the new titles and returns to exercise 1
-                // when the new lesson has exercises.
+                // when the new lesson has exercises, or empties the group box when it has none.
                 this.frmCoursAdmin_Load(sender, e);
             }
         }

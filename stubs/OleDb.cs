@@ -31,6 +31,11 @@ namespace System.Data.OleDb
             }
         }
 
+        public void Close()
+        {
+            sqlite.Close();
+        }
+
         /// <summary>
         /// Seul le schéma des tables est servi : TABLE_NAME en colonne 2, TABLE_TYPE (restriction 3)
         /// "TABLE" pour les tables de l'utilisateur, "VIEW" pour les vues.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -16,15 +17,16 @@ namespace PrineNo.Tests
         }
 
         /// <summary>
-        /// Choisit un cours par son rang, puis valide sa première leçon.
+        /// Choisit un cours par son rang, puis valide sa leçon de ce rang, la première par défaut.
         /// </summary>
-        private void ChoisirLecon(int rang)
+        private void ChoisirLecon(int rang, int lecon = 0)
         {
             Quand("frmChoixL", c =>
             {
                 ComboBox cours = Controle<ComboBox>(c, "cboCours");
                 cours.SelectedIndex = 1 - rang;
                 cours.SelectedIndex = rang;
+                Controle<ComboBox>(c, "cboLecon").SelectedIndex = lecon;
                 Cliquer(Controle<Button>(c, "btnValiderL"));
             });
         }
@@ -59,6 +61,7 @@ namespace PrineNo.Tests
         [Fact]
         public void Parcourir_une_lecon_exercice_par_exercice()
         {
+            File.AppendAllText("baseLangue.sql", "INSERT INTO Lecons VALUES ('A', 2, 'Leçon vide');");
             List<string> alerte = Repondre(DialogResult.OK);
             Quand("frmAccueiladmin", a => Cliquer(Controle<Button>(a, "btnParcourir")));
             Quand("frmChoixL", c =>
@@ -105,6 +108,17 @@ namespace PrineNo.Tests
                 Assert.Equal("Cours parcouru : Espagnol au quotidien", Controle<Label>(f, "lblCours").Text);
                 Assert.Equal("Leçon parcourue : Au restaurant", Controle<Label>(f, "lblLecon").Text);
                 Assert.Equal("1/2", grp.Text);
+
+                // Une leçon sans exercice n'affiche rien de la précédente, et ses boutons ne font rien
+                Cliquer(Controle<Button>(f, "btnDernier"));
+                ChoisirLecon(0, 1);
+                Cliquer(Controle<Button>(f, "btnChangerLecon"));
+                Assert.Equal("Leçon parcourue : Leçon vide", Controle<Label>(f, "lblLecon").Text);
+                foreach (string bouton in new[] { "btnPremier", "btnPrecedent", "btnSuivant", "btnDernier" })
+                    Cliquer(Controle<Button>(f, bouton));
+                Assert.Equal("0/0", grp.Text);
+                Assert.Empty(Exercice(f));
+                Assert.Single(f.Controls.OfType<EnteteFormulaire>());
                 Cliquer(Controle<Button>(f, "btnDeco"));
             });
             Administrateur();

@@ -132,7 +132,6 @@ namespace PrineNo.Tests
         [Fact]
         public void Conjugaison_attend_les_terminaisons_du_groupe_et_se_valide()
         {
-            Repondre(DialogResult.OK);
             Lecon("Garcia", f =>
             {
                 Sauter(f);
@@ -152,10 +151,15 @@ namespace PrineNo.Tests
         [Fact]
         public void Lecon_entiere_jusqu_au_bilan_pdf()
         {
-            Repondre(DialogResult.OK);
-            List<string> message = null;
+            List<string> erreur = null, message = null;
             Quand("frmBilan", b =>
             {
+                // Un fichier qu'on ne peut pas écrire ne fait que donner un message
+                string fichier = Path.Combine(racine, "Garciabilan.pdf");
+                Directory.CreateDirectory(fichier);
+                erreur = Repondre(DialogResult.OK);
+                Cliquer(Controle<Button>(b, "btnTelecharger"));
+                Directory.Delete(fichier);
                 message = Repondre(DialogResult.OK);
                 Cliquer(Controle<Button>(b, "btnTelecharger"));
                 Cliquer(Controle<Button>(b, "btnAccueil"));
@@ -178,6 +182,7 @@ namespace PrineNo.Tests
             });
             // Le dernier exercice, de vocabulaire, est compté juste, et une seule fois
             Assert.Equal(new[] { Color.Green, Color.Red, Color.Red, Color.Green }, avancement);
+            Assert.Contains("Garciabilan.pdf", erreur[1]);
             Assert.Equal("Bilan de votre lecon créé avec succès", message[1]);
             Assert.True(connexion.Visible);
 
