@@ -59,7 +59,7 @@ namespace PrineNo
             InitializeComponent();
             ds = new DataSet();
         }
-        private void Form2_Load(object sender, EventArgs e)
+        private void Phrase_trou_Load(object sender, EventArgs e)
         {
             EnteteFormulaire entete = new EnteteFormulaire(this);
 
@@ -166,7 +166,7 @@ namespace PrineNo
         }
         /// <summary>
         /// Fills a separate table, tablePhraseTrou, with the Exercices rows that can serve as a
-        /// fill-in-the-blank sentence. Form2_Load draws one of them at random.
+        /// fill-in-the-blank sentence. Phrase_trou_Load draws one of them at random.
         /// </summary>
         private void ChargementdsphraseTrou()
         {
@@ -271,7 +271,7 @@ namespace PrineNo
                     // Tag stores the exact word; btnValider_Click compares against it
                     // case-sensitively.
                     zone.Tag = trou[i];
-                    zone.KeyPress += new KeyPressEventHandler(Form2_KeyPress);                                                    
+                    zone.KeyPress += new KeyPressEventHandler(Phrase_trou_KeyPress);                                                    
                     pnlAffichage.Controls.Add(zone);
                     emplacement_x += (zone.Size.Width + 10);
                 }
@@ -658,7 +658,7 @@ namespace PrineNo
         /// </summary>
         private void txtConjuguaison_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Form2_KeyPress(sender, e);
+            Phrase_trou_KeyPress(sender, e);
         }
 
 
@@ -666,7 +666,7 @@ namespace PrineNo
         /// Allows only letters, control keys (so Backspace works), '.', '?' and '!'. Digits, spaces
         /// and other punctuation are rejected.
         /// </summary>
-        private void Form2_KeyPress(object sender, KeyPressEventArgs e)
+        private void Phrase_trou_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled=true;               
                     if (char.IsLetter(e.KeyChar) || char.IsControl(e.KeyChar) || e.KeyChar == '.' || e.KeyChar=='?' || e.KeyChar=='!')
@@ -863,7 +863,7 @@ namespace PrineNo
         /// Moves to the next exercise or, after the last one, opens the summary. A vocabulary
         /// exercise has no Valider button, so it is recorded as right when the learner moves on.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSuite_Click(object sender, EventArgs e)
         {
             if (iteration_exo < nb_exos)
             {
@@ -1036,7 +1036,7 @@ namespace PrineNo
             this.btnSuite.Text = "Passer à la suite";
             this.btnSuite.UseVisualStyleBackColor = true;
             this.btnSuite.Visible = false;
-            this.btnSuite.Click += new System.EventHandler(this.button1_Click);
+            this.btnSuite.Click += new System.EventHandler(this.btnSuite_Click);
             // 
             // btnAccueil
             // 
@@ -1070,10 +1070,10 @@ namespace PrineNo
             this.Name = "Phrase_trou";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Exercice : Phrase à trous";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.Phrase_trou_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Phrase_trou_FormClosed);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Phrase_trou_Paint);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form2_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Phrase_trou_KeyPress);
             this.ResumeLayout(false);
             this.PerformLayout();
 

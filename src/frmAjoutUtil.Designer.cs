@@ -108,7 +108,7 @@ namespace PrineNo
             this.btnSelect.TabIndex = 7;
             this.btnSelect.Text = "Sélectionner un cours";
             this.btnSelect.UseVisualStyleBackColor = true;
-            this.btnSelect.Click += new System.EventHandler(this.button1_Click);
+            this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
             // 
             // pnlUtilisateur
             // 
@@ -183,7 +183,7 @@ namespace PrineNo
             this.btnAccueil.TabIndex = 10;
             this.btnAccueil.Text = "Accueil";
             this.btnAccueil.UseVisualStyleBackColor = true;
-            this.btnAccueil.Click += new System.EventHandler(this.btnAccueil_Click_1);
+            this.btnAccueil.Click += new System.EventHandler(this.btnAccueil_Click);
             // 
             // btnValider
             // 

@@ -63,7 +63,7 @@ namespace PrineNo
             this.DialogResult = DialogResult.Cancel;
         }
 
-        private void btnAccueil_Click_1(object sender, EventArgs e)
+        private void btnAccueil_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
         }
@@ -133,7 +133,7 @@ namespace PrineNo
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSelect_Click(object sender, EventArgs e)
         {
             frmChoixL fChoix = new frmChoixL(ds);
             DialogResult dr = fChoix.ShowDialog();
