@@ -74,7 +74,7 @@ namespace PrineNo
             // exists once every database table has been copied into the DataSet.
             ChargementdsLocal();
             string select;
-            // deterType indexes type[0], so it throws if no Exercices row matches this course,
+            // deterType indexes exos[0], so it throws if no Exercices row matches this course,
             // lesson and exercise.
             int type_Exo = deterType(cours, lecon, iteration_exo);
             Console.WriteLine(type_Exo);
@@ -115,18 +115,18 @@ namespace PrineNo
         public int deterType(string cours, int lecon, int exercice)
         {
             string selection = "numCours='" + cours + "' and numLecon=" + lecon.ToString() + " and numExo=" + exercice.ToString();
-            DataRow[] type = ds.Tables["Exercices"].Select(selection);
+            DataRow[] exos = ds.Tables["Exercices"].Select(selection);
             int typeExo = 4;
             // The order of the tests sets priority: a row with listeMots is type 1 even if
             // completeON is also True.
-            if (type[0]["listeMots"].ToString() != "")
+            if (exos[0]["listeMots"].ToString() != "")
             {
                 typeExo = 1;
             }
-            else if (type[0]["completeON"].ToString() == "True") typeExo = 2;
-            else if (int.Parse(type[0]["codePhrase"].ToString()) == 0)
+            else if (exos[0]["completeON"].ToString() == "True") typeExo = 2;
+            else if (int.Parse(exos[0]["codePhrase"].ToString()) == 0)
             {
-                if (type[0]["codeVerbe"].ToString() != "" && type[0]["codeVerbe"].ToString() != "0" && type[0]["codetemps"].ToString() != "" && type[0]["codetemps"].ToString() != "0")
+                if (exos[0]["codeVerbe"].ToString() != "" && exos[0]["codeVerbe"].ToString() != "0" && exos[0]["codetemps"].ToString() != "" && exos[0]["codetemps"].ToString() != "0")
                 {
                     typeExo = 3;
                 }
@@ -308,22 +308,22 @@ namespace PrineNo
 
             // ConcerneMots is filtered with the same course, lesson and exercise expression, so it
             // must have those three columns.
-            DataRow[] ligne2 = ds.Tables["ConcerneMots"].Select(pSelection);
+            DataRow[] ligneConcerne = ds.Tables["ConcerneMots"].Select(pSelection);
 
 
-            int n_lignes = ligne2.Length;
+            int n_lignes = ligneConcerne.Length;
             int x_image_concerne = 80; int compteur=0;                     
 
             for (int i=0; i<n_lignes; i++)
             { 
-                pSelection = "numMot=" + ligne2[i]["numMot"]?.ToString();                                
+                pSelection = "numMot=" + ligneConcerne[i]["numMot"]?.ToString();                                
 
-                DataRow[] ligne3 = ds.Tables["Mots"].Select(pSelection);
+                DataRow[] ligneMot = ds.Tables["Mots"].Select(pSelection);
                 // The image path is relative to the working directory.
-                string lien_image = "../../../baseImages/baseImages/" + ligne3[0]["cheminPhoto"].ToString();
+                string lien_image = "../../../baseImages/baseImages/" + ligneMot[0]["cheminPhoto"].ToString();
 
-                string mot = ligne3[0]["libMot"].ToString();
-                string langueOrigine = ligne3[0]["origine"].ToString();
+                string mot = ligneMot[0]["libMot"].ToString();
+                string langueOrigine = ligneMot[0]["origine"].ToString();
                
                 LabelImage labelImage = new LabelImage(lien_image,mot,langueOrigine);
                 
@@ -386,13 +386,13 @@ namespace PrineNo
                 Button button = control as Button;
                 if (button != null)
                 {
-                    TextBox btn = sender as TextBox;
-                    btn.AllowDrop = true;
-                    if (button.Text == btn.Text)
+                    TextBox zone = sender as TextBox;
+                    zone.AllowDrop = true;
+                    if (button.Text == zone.Text)
                     {
                
                         button.Visible = true;
-                        btn.Text = "";
+                        zone.Text = "";
                     }
                 }
             }
@@ -485,13 +485,13 @@ namespace PrineNo
 
             for (int i = 0; i < newlist.Count; i++)
             {
-                Button label = new Button();
-                label.Location = new Point(x, 160);
-                label.Size = new Size(50, 23);
-                label.Name = "btn" + i.ToString();
-                label.Text = newlist[i];
-                label.MouseDown += new MouseEventHandler(dragdropdebut);
-                pnlAffichage.Controls.Add(label);      
+                Button bouton = new Button();
+                bouton.Location = new Point(x, 160);
+                bouton.Size = new Size(50, 23);
+                bouton.Name = "btn" + i.ToString();
+                bouton.Text = newlist[i];
+                bouton.MouseDown += new MouseEventHandler(dragdropdebut);
+                pnlAffichage.Controls.Add(bouton);      
 
              
 
@@ -635,12 +635,12 @@ namespace PrineNo
             {
             //Determiner le groupe de chaque verbe
                 int res = 0;
-            string lastBig = v.Substring(v.Length - 2);
-            if (lastBig == "ar")
+            string fin = v.Substring(v.Length - 2);
+            if (fin == "ar")
             {
                 res = 1;
             }
-            else if (lastBig == "er")
+            else if (fin == "er")
             {
                 res = 2;
             }
@@ -684,14 +684,14 @@ namespace PrineNo
         {
            
 
-            bool lbl = false;
+            bool reussi = false;
             int type_exo = deterType(cours, lecon, iteration_exo);
             List<string> reponse_apporter = new List<string>();
             // Each box is colored and locked. The exercise counts as right only if every box
             // matches its Tag.
             if ((type_exo == 1)|| (type_exo ==2) || (type_exo == 3))
             {
-                lbl = true;
+                reussi = true;
                 
 
                 foreach (Control controler in pnlAffichage.Controls)
@@ -705,7 +705,7 @@ namespace PrineNo
                         {
                             text.BackColor = Color.Red;
                             text.Enabled = false;
-                            lbl = false;
+                            reussi = false;
                         }
                         else
                         {
@@ -724,10 +724,10 @@ namespace PrineNo
             }
 
             // The joined expected answers, not what the learner typed, go to the summary lists.
-            if (lbl) juste.Add(String.Join(" ", reponse_apporter));
+            if (reussi) juste.Add(String.Join(" ", reponse_apporter));
             else faux.Add(String.Join(" ", reponse_apporter));
             // valide has one entry per exercise finished; its length drives the progress bar.
-            valide.Add(lbl);
+            valide.Add(reussi);
             construction_avancement(valide);
             btnSuite.Visible = true;
             btnSol.Visible = false; btnValider.Visible = false;
@@ -741,11 +741,11 @@ namespace PrineNo
         {
             //Initialisation des variales
             pnlAvancement.Controls.Clear();
-            int reponse_juste = liste.Count();
+            int exos_faits = liste.Count();
             int pos_x = 10;
             // If more results than nb_exos have been recorded, this is negative and no gray cells
             // are drawn.
-            int exo_restant = nb_exos - reponse_juste;
+            int exo_restant = nb_exos - exos_faits;
             Size sizePanel = new Size(40, 20);
             List<Panel> panels = new List<Panel>();
             

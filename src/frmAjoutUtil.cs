@@ -156,16 +156,16 @@ namespace PrineNo
             e.Handled = true;
 
             TextBox obj = (TextBox)sender;
-            string time = obj.Tag.ToString();
+            string tag = obj.Tag.ToString();
             
-            if(time == "1" || time == "2")
+            if(tag == "1" || tag == "2")
             {
                 if(((char.IsLetter(e.KeyChar)) || char.IsControl(e.KeyChar)))
                 {
                     e.Handled = false;
                 }
             }
-            if(time == "4")
+            if(tag == "4")
             {
                 if ((char.IsDigit(e.KeyChar)) || char.IsControl(e.KeyChar))
                 {

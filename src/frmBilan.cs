@@ -47,30 +47,30 @@ namespace PrineNo
                 // This is a one-column table with a header cell, then one centred cell per phrase.
                 // An empty list gives the header only.
                 PdfPTable tableauReussite = new PdfPTable(1);
-                PdfPCell cellRéussite;
+                PdfPCell cellule;
                 Chunk chunk = new Chunk("Phrases réussites : ");
-                cellRéussite = new PdfPCell(new Phrase(chunk));
-                tableauReussite.AddCell(cellRéussite);
+                cellule = new PdfPCell(new Phrase(chunk));
+                tableauReussite.AddCell(cellule);
 
                 for (int i = 0; i < juste.Count; i++)
                 {
                     chunk = new Chunk(juste[i]);
-                    cellRéussite = new PdfPCell(new Phrase(chunk));
-                    cellRéussite.HorizontalAlignment = Element.ALIGN_CENTER;
-                    tableauReussite.AddCell(cellRéussite);
+                    cellule = new PdfPCell(new Phrase(chunk));
+                    cellule.HorizontalAlignment = Element.ALIGN_CENTER;
+                    tableauReussite.AddCell(cellule);
                 }
 
                 PdfPTable tableauFaux = new PdfPTable(1);
                 chunk = new Chunk("Phrases ratées : ");
-                cellRéussite = new PdfPCell(new Phrase(chunk));
-                tableauFaux.AddCell(cellRéussite);
+                cellule = new PdfPCell(new Phrase(chunk));
+                tableauFaux.AddCell(cellule);
 
                 for (int i = 0; i < faux.Count; i++)
                 {
                     chunk = new Chunk(faux[i]);
-                    cellRéussite = new PdfPCell(new Phrase(chunk));
-                    cellRéussite.HorizontalAlignment = Element.ALIGN_CENTER;
-                    tableauFaux.AddCell(cellRéussite);
+                    cellule = new PdfPCell(new Phrase(chunk));
+                    cellule.HorizontalAlignment = Element.ALIGN_CENTER;
+                    tableauFaux.AddCell(cellule);
                 }
 
                 // The outer table has two columns: successes on the left and failures on the
