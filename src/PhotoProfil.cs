@@ -81,19 +81,16 @@ namespace PrineNo
         /// </summary>
         private void PhotoProfil_MouseEnter(object sender, EventArgs e)
         {
-            Color Moccasin = Color.Moccasin;
-            Color Linen = Color.Linen;
-
             // This handler is wired to MouseEnter and MouseLeave on the tile, picture and label,
             // so each crossing toggles Linen and Moccasin. Any other colour, such as the
             // designer's White, stays unchanged.
-            if (this.BackColor.Equals(Linen))
+            if (this.BackColor.Equals(Color.Linen))
             {
-                this.BackColor = Moccasin;
+                this.BackColor = Color.Moccasin;
             }
-            else if (this.BackColor.Equals(Moccasin))
+            else if (this.BackColor.Equals(Color.Moccasin))
             {
-                this.BackColor = Linen;
+                this.BackColor = Color.Linen;
             }
         }
 

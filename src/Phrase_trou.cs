@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
-using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -173,7 +172,6 @@ namespace PrineNo
             try
             {                
                 string select;
-                DataTable table = connec.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
                 string nom_table = "tablePhraseTrou";
                 select = "select * from Exercices where listeMots is not NULL and completeON = False";
 
@@ -215,7 +213,6 @@ namespace PrineNo
             pnlAffichage.Controls.Add(lblszone_traduc);
 
 
-            string cours = this.cours;
             string select = "numCours='" + cours + "' and numLecon=" + lecon.ToString() + " and numExo=" + iteration_exo.ToString();
             DataRow[] ligneCours = ds.Tables["Exercices"].Select(select);
             // The rule label is added only when the exercise row has a codeRegle.
@@ -290,7 +287,6 @@ namespace PrineNo
             btnValider.Visible = false;
             btnSuite.Visible = true;
 
-            string cours = this.cours;
             string pSelection = "numCours='" + cours + "' and numLecon=" + lecon.ToString() + " and numExo=" + iteration_exo.ToString();
 
             DataRow[] ligneCours = ds.Tables["Exercices"].Select(pSelection);
@@ -312,7 +308,7 @@ namespace PrineNo
 
 
             int n_lignes = ligneConcerne.Length;
-            int x_image_concerne = 80; int compteur=0;                     
+            int x_image_concerne = 80;
 
             for (int i=0; i<n_lignes; i++)
             { 
@@ -454,7 +450,6 @@ namespace PrineNo
             pnlAffichage.Controls.Add(lblszone_traduc);
 
 
-            string cours = this.cours;
             string select = "numCours='" + cours + "' and numLecon=" + lecon.ToString() + " and numExo=" + iteration_exo.ToString();
             DataRow[] ligneCours = ds.Tables["Exercices"].Select(select);
             int code_phrase = int.Parse(ligneCours[0]["codePhrase"].ToString());
@@ -528,8 +523,6 @@ namespace PrineNo
 
 
             Label lbl_enonce = new Label();
-            Label lbl_esp = new Label();
-            string cours = this.cours;
             string select = "numCours='" + cours + "' and numLecon=" + lecon.ToString() + " and numExo=" + iteration_exo.ToString();
             DataRow[] ligneCours = ds.Tables["Exercices"].Select(select);
             int code_verbe = int.Parse(ligneCours[0]["codeVerbe"].ToString());
@@ -539,7 +532,7 @@ namespace PrineNo
             string mot = ligneMot[0]["libMot"].ToString();Console.WriteLine(mot + " " + code_verbe.ToString() + " " + codeTemps.ToString());
 
          
-            string traducMot = ligneMot[0]["traducMot"].ToString(); ;
+            string traducMot = ligneMot[0]["traducMot"].ToString();
             lbl_enonce.Name = "lblEnonce";
             lbl_enonce.AutoSize = true;
             lbl_enonce.Size = new Size(78, 13);
@@ -741,7 +734,7 @@ namespace PrineNo
         {
             //Initialisation des variales
             pnlAvancement.Controls.Clear();
-            int exos_faits = liste.Count();
+            int exos_faits = liste.Count;
             int pos_x = 10;
             // If more results than nb_exos have been recorded, this is negative and no gray cells
             // are drawn.

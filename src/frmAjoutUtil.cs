@@ -125,7 +125,7 @@ namespace PrineNo
                 }catch(Exception ex)
                 {
                     // A failed insert only shows the message; the form stays open.
-                    MessageBox.Show(ex.Message.ToString());
+                    MessageBox.Show(ex.Message);
                 }
             } else
             {

@@ -41,7 +41,7 @@ namespace PrineNo
                 // user, e.g. "Ana" gives "../../../Anabilan.pdf". FileMode.Create overwrites an
                 // existing file.
                 string pdf = "../../../" + nom + "bilan.pdf";
-                var writer = PdfWriter.GetInstance(document, new FileStream(pdf, FileMode.Create));
+                PdfWriter.GetInstance(document, new FileStream(pdf, FileMode.Create));
                 document.Open();
 
                 // This is a one-column table with a header cell, then one centred cell per phrase.

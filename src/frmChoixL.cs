@@ -56,7 +56,7 @@ namespace PrineNo
             // Clone copies only the columns, so the combo gets a table with titreLecon and
             // numLecon holding just the matching rows. The numCours filter compares against the
             // quoted selected value.
-            System.Data.DataTable newDT = ds.Tables["Lecons"].Clone();
+            DataTable newDT = ds.Tables["Lecons"].Clone();
             foreach (DataRow row in ds.Tables["Lecons"].Select("numCours='" + cboCours.SelectedValue?.ToString() + "'"))
             {
                 newDT.ImportRow(row);

@@ -113,7 +113,7 @@ namespace PrineNo
         /// <summary>
         /// Expects a row with a non-empty codeRegle that has a matching entry in Regles.
         /// </summary>
-        public string recupRegle(System.Data.DataRow ligne)
+        public string recupRegle(DataRow ligne)
         {
             // Dans les autres formes, la règle grammaticale est récupérée dans la base de données depuis un label nécessaire à leur fonctionnement. On ne peut pas le faire ici sinon on la montre à l'utilisateur en lançant directement Parcourir une leçon. On la récupère donc directement.
             string texte;
@@ -257,7 +257,6 @@ namespace PrineNo
             {
                 // On prend dans la base de données les correspondances de mots pour l'exercice concerné.
                 DataRow[] vocas = ds.Tables["ConcerneMots"].Select(f);
-                int nbvorcas = vocas.Length;
                 // on rajoute deux labels à ceux créés dans la fonction initiale
                 for (int i = 0; i < 2; i++)
                 {
