@@ -584,36 +584,36 @@ namespace PrineNo
             // The pronouns are matched to the endings by index, so at most six endings can be
             // shown; a seventh row would make listPs[i] throw.
             List<string> listPs = new List<string>() { "yo", "tú", "Él/ella/usted", "Nosotros/nosotras", "Vosotros/vosotras", "Ellos/ellas/ustedes" };
-            int x = 50;int xl = 500;
+            int y = 50;int x = 500;
             // The last two letters are dropped to get the stem. For example, "hablar" gives
             // "habl", and with the ending "o" the expected answer is "hablo". This throws if the
             // verb has fewer than two characters.
-            string result = mot.Substring(0, mot.Length - 2);
+            string radical = mot.Substring(0, mot.Length - 2);
 
             for (int i = 0; i< terminaisons.Count; i++)
             {
                 Label label = new Label();
                 label.AutoSize = true;
-                label.Location = new Point(xl, x);
+                label.Location = new Point(x, y);
                 label.Size = new Size(50, 40);
                 label.Name = "lbl" + i.ToString();
                 label.Text = listPs[i];
                 pnlAffichage.Controls.Add(label);
                 TextBox zone = new TextBox();
-                zone.Location = new Point(xl + 100, x-5);
+                zone.Location = new Point(x + 100, y-5);
                 zone.Name = "textBox" + i.ToString();
                 zone.Size = new Size(60, 20);
-                zone.Tag = result + terminaisons[i];
+                zone.Tag = radical + terminaisons[i];
                 zone.KeyPress += new KeyPressEventHandler(txtConjuguaison_KeyPress);
                 pnlAffichage.Controls.Add(zone);
-                // x is the vertical position. Each row moves down by the box height + 10, and when
+                // y is the vertical position. Each row moves down by the box height + 10, and when
                 // it passes the panel height the next rows start a new column 150 pixels to the
                 // right.
-                x += (zone.Size.Height + 10);
-                if (x > pnlAffichage.Size.Height)
+                y += (zone.Size.Height + 10);
+                if (y > pnlAffichage.Size.Height)
                 {
-                    x = 20;
-                    xl += 150;
+                    y = 20;
+                    x += 150;
                 }
             }
 
